@@ -27,7 +27,9 @@ public class NextSceneScript : MonoBehaviour {
 
     public void OnClickHomeBtn()
     {
-        
+        GameObject.Find("clicksound").GetComponent<AudioSource>().Play();
+        Destroy(GameObject.Find("bgsound"));
+        SceneManager.LoadSceneAsync("0.MainScene");
     }
 
     public void OnClickRateUsBtn()
