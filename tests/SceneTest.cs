@@ -8,9 +8,10 @@ using Xunit;
 
 /// <summary>
 /// Each test starts on an empty engine with a new GameManager, does the scene's part (objects,
-/// serialized fields, clicks and contacts) and reads what the scripts log.
+/// serialized fields, clicks and contacts) and reads what the scripts log. A script that throws on
+/// the way fails the test.
 /// </summary>
-public abstract class SceneTest
+public abstract class SceneTest : IDisposable
 {
     readonly StringWriter console = new StringWriter();
 
@@ -22,6 +23,8 @@ public abstract class SceneTest
     }
 
     protected string Log => console.ToString();
+
+    public void Dispose() => Assert.DoesNotContain("Exception", Log);
 
     protected static GameObject Find(string name) => GameObject.Find(name);
 
