@@ -28,7 +28,7 @@ public abstract class SceneTest : IDisposable
 
     protected static GameObject Find(string name) => GameObject.Find(name);
 
-    protected static T Add<T>(string name) where T : Component => new GameObject(name).AddComponent<T>();
+    protected static T Add<T>(string name) where T : Component => Find(name).AddComponent<T>();
 
     protected static SpriteRenderer Sprite(string name) => Find(name).GetComponent<SpriteRenderer>();
 
