@@ -74,7 +74,8 @@ namespace UnityEngine
             Input.last = new HashSet<KeyCode>(Input.held);
         }
 
-        static bool Runs(MonoBehaviour b) => b.enabled && !b.dead && b.gameObject.activeInHierarchy;
+        // A behaviour that is to be destroyed at the end of the frame gets no more Start or Update.
+        static bool Runs(MonoBehaviour b) => b.enabled && !b.dead && !toDestroy.Contains(b) && b.gameObject.activeInHierarchy;
 
         internal static void Resume(Routine r)
         {
