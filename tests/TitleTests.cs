@@ -56,20 +56,16 @@ public class TitleTests : SceneTest
     public void EscapeLoadsTheBackSceneAndDropsTheMusicOnlyForTheTitle()
     {
         var music = Add<BgSoundScript>("bgsound").gameObject;
-        Add<BackButton>("Back").goToScene = "2.Border";
-        Engine.Run(0.02f);
-        Input.SetKey(KeyCode.Escape, true);
-        Engine.Run(0.02f);
-        Assert.Equal("2.Border", SceneManager.GetActiveScene().name);
-        Assert.True(music);
-
-        Input.SetKey(KeyCode.Escape, false);
-        Add<BackButton>("Back").goToScene = "0.MainScene";
-        Engine.Run(0.02f);
-        Input.SetKey(KeyCode.Escape, true);
-        Engine.Run(0.02f);
-        Assert.Equal("0.MainScene", SceneManager.GetActiveScene().name);
-        Assert.False(music);
+        foreach (var scene in new[] { "2.Border", "0.MainScene" })
+        {
+            Input.SetKey(KeyCode.Escape, false);
+            Add<BackButton>("Back").goToScene = scene;
+            Engine.Run(0.02f);
+            Input.SetKey(KeyCode.Escape, true);
+            Engine.Run(0.02f);
+            Assert.Equal(scene, SceneManager.GetActiveScene().name);
+            Assert.Equal(scene == "2.Border", (bool)music);
+        }
     }
 
     [Fact]
