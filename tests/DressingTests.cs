@@ -55,9 +55,9 @@ public class DressingTests : SceneTest
         Assert.True(dressUp.hair[2].activeSelf && !dressUp.hair[1].activeSelf);
         Engine.Run(1.2f);
         Assert.Equal(-1, At("nextScene").y);
-        Find("nextScene").transform.position = Vector3.zero;
+        Find("nextScene").transform.position = new Vector3(5, 5, 0);
         Engine.Run(0.5f);
-        Assert.Equal(Vector3.zero, At("nextScene"));
+        Assert.Equal(new Vector3(5, 5, 0), At("nextScene"));
 
         dressUp.OnClickHairBtn();
         Assert.True(dressUp.hairScroll.activeSelf && !dressUp.dresScroll.activeSelf);
