@@ -287,8 +287,9 @@ public class spaScript : MonoBehaviour
             shower1.SetActive(true);
             GameObject.Find("FaceWashingAnimation").GetComponent<BoxCollider>().enabled = true;
             iTween.ScaleTo(GameObject.Find("FaceWashingAnimation"), iTween.Hash("x", 1.1f, "y", 1.1f, "easetype", "linear", "speed", 1, "looptype", "loop"));
-            // Moves the shared collide particle onto the face so the next PlayCollideParticle
-            // plays there.
+            // Moves the shared collide particle off the towel and onto the face so the next
+            // PlayCollideParticle plays there.
+            collide_particle.transform.parent = GameObject.Find("Main").transform;
             collide_particle.transform.position = GameObject.Find("facewashCollider").transform.position;
         }
 

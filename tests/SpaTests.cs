@@ -68,6 +68,8 @@ public class SpaTests : SceneTest
         Assert.InRange(Sprite("bubles (0)").color.a, -0.01f, 0.01f);
         Assert.True(ColliderOn("FaceWashingAnimation"));
         Assert.True(spa.FaceBeauty.GetComponent<spaScript>().shower1.activeSelf);
+        Engine.Run(3);
+        Assert.Equal(At("facewashCollider"), At("particle"));
 
         Touch("FaceWashingAnimation", "facewashCollider");
         Engine.Run(5);
