@@ -44,7 +44,7 @@ public class BOYpLAYING : MonoBehaviour {
     {
         iTween.RotateTo(GameObject.Find("arm"), iTween.Hash("z", 61, "easetype", "linear", "time", 2f));
         iTween.ScaleTo(GameObject.Find("arm"), iTween.Hash("y", 1.1, "easetype", "linear", "time", 2f));
-        iTween.ScaleTo(GameObject.Find("number"), iTween.Hash("x", 1, "time", 4.0f,"eaetype","linear"));
+        iTween.ScaleTo(GameObject.Find("number"), iTween.Hash("x", 1, "time", 4.0f,"easetype","linear"));
         // Waits 4.1 seconds so the four-second number reveal is done before the ball drops.
         Invoke("MoveBallDown", 4.1f);
     }

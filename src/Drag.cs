@@ -43,8 +43,13 @@ public class Drag : MonoBehaviour
         {
             ActionMoveEvent();
         }
-        // Play restarts the drag sound on every frame the item is dragged.
-        GameObject.Find("dragsound").GetComponent<AudioSource>().Play();
+        // The drag sound starts only when it is not already playing, so it plays through while the
+        // item is dragged.
+        AudioSource dragsound = GameObject.Find("dragsound").GetComponent<AudioSource>();
+        if (!dragsound.isPlaying)
+        {
+            dragsound.Play();
+        }
     }
 
     void OnMouseUp()

@@ -21,7 +21,7 @@ public class LastScene : MonoBehaviour {
         // 7, next button shows at 10.
         yield return new WaitForSeconds(3.0f);
         iTween.RotateTo(GameObject.Find("arm-2"), iTween.Hash("z",0,"time",3f,"easetype","linear"));
-        iTween.ScaleTo(GameObject.Find("heart"), iTween.Hash("x", 1.5, "y", 1.5, "easetype", "linearw", "speed", 1f, "looptype", "loop"));
+        iTween.ScaleTo(GameObject.Find("heart"), iTween.Hash("x", 1.5, "y", 1.5, "easetype", "linear", "speed", 1f, "looptype", "loop"));
         yield return new WaitForSeconds(3.0f);
         iTween.ScaleTo(GameObject.Find("arm-2"), iTween.Hash("x", 1.4, "time", 3.0f,"easetype","linear"));
         GameObject.Find("Will-You--Marry-Me").GetComponent<SpriteRenderer>().enabled = true;

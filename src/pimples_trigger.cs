@@ -79,8 +79,8 @@ public class pimples_trigger : MonoBehaviour
 
         GameManager.Instance.haircount = 0;
         GameObject.Destroy(GameObject.Find("hair_tool").GetComponent<Drag>());
-        GameObject.Find("hair_tool").GetComponent<BoxCollider>().enabled = true;
-        GameObject.Find("Remove_eyebrowhair").GetComponent<BoxCollider>().enabled = true;
+        GameObject.Find("hair_tool").GetComponent<BoxCollider>().enabled = false;
+        GameObject.Find("Remove_eyebrowhair").GetComponent<BoxCollider>().enabled = false;
         GameObject.Find("hair_tool").transform.position = GameManager.Instance.is_old_position;
         // MaskButton slides in to lead on to the mask stage.
         iTween.MoveTo(GameObject.Find("MaskButton"), iTween.Hash("y", -1, "speed", 2, "easetype", "linear"));

@@ -96,7 +96,7 @@ public class spaScript : MonoBehaviour
                 // ShowFacewashBubbles reattaches it later.
                 GameObject.Find("cap").transform.parent = GameObject.Find("Main").transform;
                 GetComponent<BoxCollider>().enabled = false;
-                iTween.MoveTo(gameObject,iTween.Hash("x",1.293f,"y",-0.348f,"time",0.5f,"easetype","lineare"));
+                iTween.MoveTo(gameObject,iTween.Hash("x",1.293f,"y",-0.348f,"time",0.5f,"easetype","linear"));
                 StartCoroutine(ShowFacewashBubbles());
                 GameObject.Find("facewashparticle").GetComponent<ParticleSystem>().Play();
                 // Clearing the flag blocks further clicks on the face wash until the cap step sets
