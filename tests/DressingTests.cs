@@ -14,7 +14,7 @@ public class DressingTests : SceneTest
         makeUp.particle2 = Add<ParticleSystem>("particle2");
         makeUp.gridItems = Hidden("grid", 7);
         Find("Ok").GetComponent<Button>().enabled = false;
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         Assert.True(makeUp.gridItems[0].activeSelf);
 
         string[] items = { "lips", "eyes", "blush", "shade", "lash", "liner", "brow" };
@@ -87,7 +87,7 @@ public class DressingTests : SceneTest
         foreach (var result in new[] { ShowResult.Skipped, ShowResult.Failed, ShowResult.Finished })
         {
             Advertisement.Load(result);
-            Engine.Run(0.02f);
+            Engine.Run(Engine.step);
             Assert.True(button.interactable);
             Assert.Same(video, rewarded.videoIcon.GetComponent<Image>().sprite);
             button.onClick.Invoke();

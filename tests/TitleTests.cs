@@ -47,7 +47,7 @@ public class TitleTests : SceneTest
         Assert.Equal(3, SceneManager.GetActiveScene().buildIndex);
 
         Add<NextSceneScript>("Buttons").OnClickHomeBtn();
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         Assert.Equal("0.MainScene", SceneManager.GetActiveScene().name);
         Assert.False(music);
     }
@@ -60,9 +60,9 @@ public class TitleTests : SceneTest
         {
             Input.SetKey(KeyCode.Escape, false);
             Add<BackButton>("Back").goToScene = scene;
-            Engine.Run(0.02f);
+            Engine.Run(Engine.step);
             Input.SetKey(KeyCode.Escape, true);
-            Engine.Run(0.02f);
+            Engine.Run(Engine.step);
             Assert.Equal(scene, SceneManager.GetActiveScene().name);
             Assert.Equal(scene == "2.Border", (bool)music);
         }
@@ -79,16 +79,16 @@ public class TitleTests : SceneTest
         exit.buttonAudioSource = exit.GetComponent<AudioSource>();
         exit.RateUs_Android = "rate-page";
         exit.MoreFun_Android = "more-page";
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         Assert.False(popUp.activeSelf);
 
         Input.SetKey(KeyCode.Escape, true);
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         Assert.True(popUp.activeSelf);
         Assert.Contains(popUp.GetComponent<Image>().color, exit.arrayOfColors);
         Assert.False(play.activeSelf || rate.activeSelf);
         popUp.GetComponent<Image>().color = Color.green;
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         Assert.Equal(Color.green, popUp.GetComponent<Image>().color);
 
         Input.SetKey(KeyCode.Escape, false);
@@ -109,9 +109,9 @@ public class TitleTests : SceneTest
     {
         var music = Add<BgSoundScript>("bgsound").gameObject;
         var title = new GameObject("title");
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         SceneManager.LoadScene(1);
-        Engine.Run(0.02f);
+        Engine.Run(Engine.step);
         Assert.True(music);
         Assert.False(title);
         Assert.Same(music, Find("bgsound"));
