@@ -86,7 +86,7 @@ public class mask_trigger : MonoBehaviour
             // coroutine again.
             gameObject.GetComponent<BoxCollider>().enabled = false;
             gameObject.GetComponent<Animator>().enabled = true;
-            StartCoroutine(MoveShoserBack());
+            StartCoroutine(MoveShowerBack());
         }
         // Face Washing For Oily Skin Towel 
         if (col.gameObject.transform.name == "white-mask" && gameObject.transform.name == "towel")
@@ -175,7 +175,7 @@ public class mask_trigger : MonoBehaviour
             GameObject.Find("hand (22)").GetComponent<SpriteRenderer>().enabled = false;
             gameObject.GetComponent<BoxCollider>().enabled = false;
             gameObject.GetComponent<Animator>().enabled = true;
-            StartCoroutine(MoveShoserBack2());
+            StartCoroutine(MoveShowerBack2());
         }
         // Face Washing For Dry Skin Towel 
         if (col.gameObject.transform.name == "green-Mask" && gameObject.transform.name == "towel")
@@ -200,10 +200,10 @@ public class mask_trigger : MonoBehaviour
     }
     
     //Face Washing For Oily Skin
-    IEnumerator MoveShoserBack()
+    IEnumerator MoveShowerBack()
     {
         // Alpha is set to fixed values rather than decreased, so the mask always fades 0.7, 0.3, 0
-        // a second apart. Rinsing takes about 3.2 s before func runs.
+        // a second apart. Rinsing takes about 3.2 s before ShowTowel runs.
         yield return new WaitForSeconds(1f);
         temp = GameObject.Find("white-mask").GetComponent<SpriteRenderer>().color;
         temp.a = .7f;
@@ -215,10 +215,10 @@ public class mask_trigger : MonoBehaviour
         temp.a = 0;
         GameObject.Find("white-mask").GetComponent<SpriteRenderer>().color = temp;
         yield return new WaitForSeconds(.2f);
-        StartCoroutine(func());
+        StartCoroutine(ShowTowel());
     }
     //Face Washing For Dry Skin
-    IEnumerator MoveShoserBack2()
+    IEnumerator MoveShowerBack2()
     {
         yield return new WaitForSeconds(1f);
         temp = GameObject.Find("green-Mask").GetComponent<SpriteRenderer>().color;
@@ -231,10 +231,10 @@ public class mask_trigger : MonoBehaviour
         temp.a = 0;
         GameObject.Find("green-Mask").GetComponent<SpriteRenderer>().color = temp;
         yield return new WaitForSeconds(.2f);
-        StartCoroutine(func());
+        StartCoroutine(ShowTowel());
     }
     //Finish Face Washing and Show Towel
-    IEnumerator func()
+    IEnumerator ShowTowel()
     {
 
         // Shared by both rinse coroutines, so it names only the washer objects, not either mask.
@@ -281,7 +281,7 @@ public class mask_trigger : MonoBehaviour
         // is_old_position is a single shared point; the brush, towel, cucumber and tools all
         // return to it.
         GameObject.Find("cucmber").transform.position = GameManager.Instance.is_old_position;
-        // Same washer setup as the oily path, but this contact leads to MoveShoserBack2.
+        // Same washer setup as the oily path, but this contact leads to MoveShowerBack2.
         iTween.MoveTo(GameObject.Find("washer"), iTween.Hash("y", -1.95f, "speed", 2, "easetype", "linear"));
         GameObject.Find("washer").GetComponent<BoxCollider>().enabled = true;
         GameObject.Find("hand (22)").GetComponent<SpriteRenderer>().enabled = true;
