@@ -72,12 +72,12 @@ public class BOYpLAYING : MonoBehaviour {
         iTween.RotateTo(GameObject.Find("leg1"), iTween.Hash("z", -23.0, "time", 0.3f, "easetype", "linear"));
         // The coroutine times the leg swing-back and the ball launch against the 0.3 second leg
         // rotation started just above.
-        StartCoroutine(BallMvoed());
+        StartCoroutine(BallMoved());
         iTween.MoveTo(GameObject.Find("Kick"), iTween.Hash("y", -4.0, "speed", 2f, "easetype", "linear"));
         GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
     }
 
-    IEnumerator BallMvoed()
+    IEnumerator BallMoved()
     {
         // Lets the 0.3 second wind-up finish before the leg swings forward.
         yield return new WaitForSeconds(0.3f);
