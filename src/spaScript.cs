@@ -161,7 +161,7 @@ public class spaScript : MonoBehaviour
         iTween.MoveTo(GameObject.Find("facewash"), iTween.Hash("x", -1.1f, "y", -1.28f, "speed", 2, "easetype", "linear"));
         GameObject.Find("hand (4)").GetComponent<SpriteRenderer>().enabled = true;
         // Drag is added at run time. Another path adding it again would give "Duster" a second
-        // Drag component, and OnDusterCollilsion destroys only one.
+        // Drag component, and OnDusterCollision destroys only one.
         GameObject.Find("Duster").AddComponent<Drag>();
         GameObject.Find("Duster").GetComponent<BoxCollider>().enabled = true;
         iTween.ScaleTo(GameObject.Find("Duster"),iTween.Hash("x",1.2f,"y",1.2f,"speed",1f,"easetype","linear","looptype","loop"));
@@ -251,7 +251,7 @@ public class spaScript : MonoBehaviour
     /// Each towel hit adds 0.2 alpha to "facewashCollider" and the face-wash drops, and removes 0.2
     /// from the bubbles. Starting from alpha 0, about five hits reach the completion check below.
     /// </summary>
-    public void OnDusterCollilsion()
+    public void OnDusterCollision()
     {
         GameObject.Find("towelRubbingSound").GetComponent<AudioSource>().Play();
         temp = GameObject.Find("facewashCollider").GetComponent<SpriteRenderer>().color;

@@ -34,7 +34,7 @@ public class spaTrigger : MonoBehaviour {
 		}
 		if(gameObject.transform.name == "Duster" && col.gameObject.transform.name == "facewashCollider" ){
 			
-			GameObject.Find("FaceBeauty").GetComponent<spaScript>().OnDusterCollilsion();
+			GameObject.Find("FaceBeauty").GetComponent<spaScript>().OnDusterCollision();
 		}
 		// Both this branch and the Duster branch fire on the same "facewashCollider" contact; they
 		// are told apart only by this object's name.
