@@ -14,7 +14,7 @@ public class spaScript : MonoBehaviour
     ParticleSystem collide_particle;
     public GameObject shower1;
     Color temp;
-    Color z;
+    Color bubble_color;
     Color[] tempc = new Color[2];
     /// <summary>
     /// Caches the two particle systems once. "particle" is later moved and reparented under
@@ -257,8 +257,8 @@ public class spaScript : MonoBehaviour
         temp = GameObject.Find("facewashCollider").GetComponent<SpriteRenderer>().color;
         // Every bubble gets a colour derived from "bubles (0)" alone, so all six bubbles fade in
         // step, whatever their individual alpha was.
-        z = GameObject.Find("bubles (0)").GetComponent<SpriteRenderer>().color;
-        z.a -= 0.2f;
+        bubble_color = GameObject.Find("bubles (0)").GetComponent<SpriteRenderer>().color;
+        bubble_color.a -= 0.2f;
         temp.a += 0.2f;
         GameObject.Find("facewashCollider").GetComponent<SpriteRenderer>().color = temp;
         // Assumes exactly six objects in each series, numbered (0) to (5). A missing index makes
@@ -266,7 +266,7 @@ public class spaScript : MonoBehaviour
         for (int i = 0; i < 6; i++)
         {
             GameObject.Find("face-wash-drop " + "(" + i + ")").GetComponent<SpriteRenderer>().color = temp;
-            GameObject.Find("bubles " + "(" + i + ")").GetComponent<SpriteRenderer>().color = z;
+            GameObject.Find("bubles " + "(" + i + ")").GetComponent<SpriteRenderer>().color = bubble_color;
         }
 
 
