@@ -74,8 +74,7 @@ public class spaScript : MonoBehaviour
             GameObject.Find("hand (5)").GetComponent<SpriteRenderer>().enabled = false;
             // Moves the cap down 0.316 first. moveCap then continues from wherever the cap ends
             // up.
-            var temp = GameObject.Find("cap").transform.position.y;
-            iTween.MoveTo(GameObject.Find("cap"), iTween.Hash("y",temp-0.316f,"easetype","linear","speed",1,"OnComplete", "moveCap", "OnCompleteTarger", gameObject));
+            iTween.MoveTo(GameObject.Find("cap"), iTween.Hash("y",GameObject.Find("cap").transform.position.y-0.316f,"easetype","linear","speed",1,"OnComplete", "moveCap", "OnCompleteTarger", gameObject));
             // Disables the clicked object's own collider so the cap cannot be opened twice.
             GetComponent<PolygonCollider2D>().enabled = false;
             GameObject.Find("hand (6)").GetComponent<SpriteRenderer>().enabled = true;
@@ -176,9 +175,7 @@ public class spaScript : MonoBehaviour
     /// </summary>
     void moveCap()
     {
-        var temp = GameObject.Find("cap").transform.position.x;
-        var temp2 = GameObject.Find("cap").transform.position.y;
-        iTween.MoveTo(GameObject.Find("cap"),iTween.Hash("x",temp-0.73f,"y",temp2-0.316f,"easetype","linear","speed",1));
+        iTween.MoveTo(GameObject.Find("cap"),iTween.Hash("x",GameObject.Find("cap").transform.position.x-0.73f,"y",GameObject.Find("cap").transform.position.y-0.316f,"easetype","linear","speed",1));
     }
 
 
