@@ -74,7 +74,7 @@ public class spaScript : MonoBehaviour
             GameObject.Find("hand (5)").GetComponent<SpriteRenderer>().enabled = false;
             // Moves the cap down 0.316 first. moveCap then continues from wherever the cap ends
             // up.
-            iTween.MoveTo(GameObject.Find("cap"), iTween.Hash("y",GameObject.Find("cap").transform.position.y-0.316f,"easetype","linear","speed",1,"OnComplete", "moveCap", "OnCompleteTarger", gameObject));
+            iTween.MoveTo(GameObject.Find("cap"), iTween.Hash("y",GameObject.Find("cap").transform.position.y-0.316f,"easetype","linear","speed",1,"OnComplete", "moveCap", "OnCompleteTarget", gameObject));
             // Disables the clicked object's own collider so the cap cannot be opened twice.
             GetComponent<PolygonCollider2D>().enabled = false;
             GameObject.Find("hand (6)").GetComponent<SpriteRenderer>().enabled = true;
