@@ -5,10 +5,10 @@ public class NextSceneScript : MonoBehaviour {
 
     int scene;
 
-    public void JumpToNextScene(int ss)
+    public void JumpToNextScene(int sceneNumber)
     {
         GameObject.Find("clicksound").GetComponent<AudioSource>().Play();
-        scene = ss;
+        scene = sceneNumber;
         // The half-second delay lets the click sound play before the scene is swapped.
         Invoke("OnClickNextButton", 0.5f);
     }
