@@ -18,7 +18,7 @@ public class Conversation : MonoBehaviour {
     float waitTime = 0.5f;
     private void Awake()
     {
-        for (int i = 0; i < 13; i++)
+        for (int i = 0; i < flag.Length; i++)
         {
             flag[i] = false;
         }
@@ -36,7 +36,7 @@ public class Conversation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // text must hold at least 13 images or this loop throws.
-        for (int i = 0; i < 13; i++)
+        for (int i = 0; i < flag.Length; i++)
         {
             if (flag[i])
             {
