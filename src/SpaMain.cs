@@ -13,8 +13,6 @@ public class SpaMain : MonoBehaviour {
     public GameObject Hair;
     public GameObject CloseHair;
 
-    Color temp;
-    Color[] tempc = new Color[2];
     // Use this for initialization
     IEnumerator Start () {
         Camera.main.aspect = 1.5f;
